@@ -523,7 +523,11 @@ public class MenuLevelLock1 : MonoBehaviour
                     Application.LoadLevel("level13");
                     this.LoadingMenu.SetActive(true);
                 }
-                if (hit.collider.name == "Level14Collider") Application.LoadLevel("level14");
+                if (hit.collider.name == "Level14Collider")
+                {
+                    Application.LoadLevel("level14");
+                    this.LoadingMenu.SetActive(true);
+                }
                 if (hit.collider.name == "Level15Collider")
                 {
                     Application.LoadLevel("level15");
@@ -534,7 +538,11 @@ public class MenuLevelLock1 : MonoBehaviour
                     Application.LoadLevel("level16");
                     this.LoadingMenu.SetActive(true);
                 }
-                if (hit.collider.name == "Level17Collider") Application.LoadLevel("level17");
+                if (hit.collider.name == "Level17Collider")
+                {
+                    Application.LoadLevel("level17");
+                    this.LoadingMenu.SetActive(true);
+                }
                 if (hit.collider.name == "Level18Collider")
                 {
                     Application.LoadLevel("level18");
@@ -598,7 +606,7 @@ public class MenuLevelLock1 : MonoBehaviour
         this.levelReached16 = PlayerPrefs.GetInt("SavedLevel16");
         this.levelReached17 = PlayerPrefs.GetInt("SavedLevel17");
         this.levelReached18 = PlayerPrefs.GetInt("SavedLevel18");
-        this.levelReached19 = PlayerPrefs.GetInt("SavedLeve19");
+        this.levelReached19 = PlayerPrefs.GetInt("SavedLevel19");
         this.levelReached20 = PlayerPrefs.GetInt("SavedLevel20");
         this.levelReached21 = PlayerPrefs.GetInt("SavedLevel21");
         this.levelReached22 = PlayerPrefs.GetInt("SavedLevel22");
