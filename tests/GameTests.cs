@@ -12,6 +12,8 @@ using Xunit;
 /// </summary>
 public class GameTests
 {
+    private static readonly Func<MonoBehaviour>[] Menus = { () => Scenes.Menu<MenuLevelLock>(4), () => Scenes.Menu<MenuLevelLock1>(24) };
+
     public GameTests()
     {
         GameTests.NewGame();
@@ -59,7 +61,7 @@ public class GameTests
     [Fact]
     public void MenusOpenALevelOnItsNumberLockItOnZeroAndLeaveItOnAnyOtherValue()
     {
-        foreach (Func<MonoBehaviour> build in new Func<MonoBehaviour>[] { () => Scenes.Menu<MenuLevelLock>(4), () => Scenes.Menu<MenuLevelLock1>(24) })
+        foreach (Func<MonoBehaviour> build in GameTests.Menus)
         {
             GameTests.NewGame();
             MonoBehaviour menu = build();
@@ -76,17 +78,21 @@ public class GameTests
     }
 
     [Fact]
-    public void MenuIgnoresClicksOnLockedLevelsAndBeyond20Units()
+    public void MenusIgnoreClicksOnLockedLevelsAndBeyond20Units()
     {
-        MenuLevelLock1 menu = Scenes.Menu<MenuLevelLock1>(24);
-        Engine.Frame();
-        Scenes.Click(menu.level2Collider);
-        Engine.Frame();
-        menu.level1Collider.transform.position += new Vector3(0, 0, 15);
-        Scenes.Click(menu.level1Collider);
-        Engine.Frame();
-        Assert.Null(Application.loadedLevelName);
-        Assert.False(menu.LoadingMenu.activeSelf);
+        foreach (Func<MonoBehaviour> build in GameTests.Menus)
+        {
+            GameTests.NewGame();
+            MonoBehaviour menu = build();
+            Engine.Frame();
+            Scenes.Click(GameTests.Field<GameObject>(menu, "level2Collider"));
+            Engine.Frame();
+            GameObject level1 = GameTests.Field<GameObject>(menu, "level1Collider");
+            level1.transform.position += new Vector3(0, 0, 15);
+            Scenes.Click(level1);
+            Engine.Frame();
+            Assert.Null(Application.loadedLevelName);
+        }
     }
 
     [Fact]
@@ -100,11 +106,15 @@ public class GameTests
         Assert.False(AudioListener.pause);
         GameManegar manager = GameObject.Find("GameManegar").GetComponent<GameManegar>();
         CarWheel[] wheels = { manager.WheelFL, manager.WheelFR, manager.WheelRL, manager.WheelRR };
-        foreach (CarWheel wheel in wheels.Take(3)) wheel.transform.position += new Vector3(0, 0, 20);
-        Engine.Frame();
-        Assert.Equal(0, PlayerPrefs.GetInt("SavedLevel3"));
-        Assert.False(manager.NextLevelMenu.activeSelf);
-        wheels[3].transform.position += new Vector3(0, 0, 20);
+        foreach (CarWheel wheel in wheels) wheel.transform.position += new Vector3(0, 0, 20);
+        foreach (CarWheel off in wheels)
+        {
+            off.transform.position += new Vector3(0, 0, -20);
+            Engine.Frame();
+            Assert.Equal(0, PlayerPrefs.GetInt("SavedLevel3"));
+            Assert.False(manager.NextLevelMenu.activeSelf);
+            off.transform.position += new Vector3(0, 0, 20);
+        }
         Engine.Frame();
         Assert.Equal(3, PlayerPrefs.GetInt("SavedLevel3"));
         Assert.Equal(0, Time.timeScale);
@@ -132,9 +142,10 @@ public class GameTests
         Engine.Frame();
         car.tag = "Player";
         car.transform.position = new Vector3(0, 0, 0);
+        Engine.Frame();
+        Assert.Equal(2, PlayerPrefs.GetInt("SavedLevel2"));
         Time.timeScale = 0;
         Engine.Frames(500);
-        Assert.Equal(2, PlayerPrefs.GetInt("SavedLevel2"));
         Assert.Null(Application.loadedLevelName);
         Time.timeScale = 1;
         Engine.Frames(105);

@@ -71,7 +71,7 @@ namespace UnityEngine
                 Send(script, "Start");
             }
             foreach (MonoBehaviour script in Active<MonoBehaviour>().Where(s => s.enabled)) Send(script, "FixedUpdate");
-            List<Collider> colliders = Colliders();
+            List<Collider> colliders = Active<Collider>();
             var touching = new HashSet<(Collider, Collider)>();
             for (int i = 0; i < colliders.Count; i++)
             {
@@ -102,11 +102,9 @@ namespace UnityEngine
             Application.LoadPending();
         }
 
-        internal static List<Collider> Colliders() => Active<Collider>();
-
         internal static void StartCoroutine(IEnumerator routine) => Step(new Coroutine { routine = routine });
 
-        private static List<T> Active<T>() => objects.Where(o => o.activeInHierarchy).SelectMany(o => o.components).OfType<T>().ToList();
+        internal static List<T> Active<T>() => objects.Where(o => o.activeInHierarchy).SelectMany(o => o.components).OfType<T>().ToList();
 
         private static bool Overlap(Collider a, Collider b)
         {

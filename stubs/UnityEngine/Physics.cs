@@ -53,7 +53,7 @@ namespace UnityEngine
         public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance)
         {
             hitInfo = new RaycastHit();
-            foreach (Collider collider in Engine.Colliders())
+            foreach (Collider collider in Engine.Active<Collider>())
             {
                 float enter = float.NegativeInfinity;
                 float exit = float.PositiveInfinity;
