@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using UnityEngine;
@@ -12,8 +13,6 @@ using Xunit;
 /// </summary>
 public class GameTests
 {
-    private static readonly Func<MonoBehaviour>[] Menus = { () => Scenes.Menu<MenuLevelLock>(4), () => Scenes.Menu<MenuLevelLock1>(24) };
-
     public GameTests()
     {
         GameTests.NewGame();
@@ -61,11 +60,8 @@ public class GameTests
     [Fact]
     public void MenusOpenALevelOnItsNumberLockItOnZeroAndLeaveItOnAnyOtherValue()
     {
-        foreach (Func<MonoBehaviour> build in GameTests.Menus)
+        foreach (MonoBehaviour menu in GameTests.StartedMenus())
         {
-            GameTests.NewGame();
-            MonoBehaviour menu = build();
-            Engine.Frame();
             Assert.True(GameTests.Open(menu, 1));
             Assert.False(GameTests.Open(menu, 3));
             foreach ((int reached, bool open) in new[] { (2, true), (5, true), (0, false), (5, false) })
@@ -80,11 +76,8 @@ public class GameTests
     [Fact]
     public void MenusIgnoreClicksOnLockedLevelsAndBeyond20Units()
     {
-        foreach (Func<MonoBehaviour> build in GameTests.Menus)
+        foreach (MonoBehaviour menu in GameTests.StartedMenus())
         {
-            GameTests.NewGame();
-            MonoBehaviour menu = build();
-            Engine.Frame();
             Scenes.Click(GameTests.Field<GameObject>(menu, "level2Collider"));
             Engine.Frame();
             GameObject level1 = GameTests.Field<GameObject>(menu, "level1Collider");
@@ -235,6 +228,20 @@ public class GameTests
         {
             int level = n;
             Engine.AddScene("level" + n, () => Scenes.Level(level));
+        }
+    }
+
+    /// <summary>
+    /// Each menu in a new game, after its first frame.
+    /// </summary>
+    private static IEnumerable<MonoBehaviour> StartedMenus()
+    {
+        foreach (Func<MonoBehaviour> build in new Func<MonoBehaviour>[] { () => Scenes.Menu<MenuLevelLock>(4), () => Scenes.Menu<MenuLevelLock1>(24) })
+        {
+            GameTests.NewGame();
+            MonoBehaviour menu = build();
+            Engine.Frame();
+            yield return menu;
         }
     }
 
